@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Charmoverup : MonoBehaviour
+{
+    static public int mover = 15;
+    // Update is called once per frame
+    public void Update()
+    {
+        transform.position = new Vector3(0, 0, 1);
+    }
+
+    public void OnBecameInvisible()
+    {
+        Vector3 position = transform.position;
+        position.z = mover;
+        transform.position = position;
+        position = transform.position;
+        position.y = Random.Range(7.5f, 9);
+        transform.position = position;
+    }
+
+}

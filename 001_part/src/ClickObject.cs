@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ClickObject : MonoBehaviour
+{
+    public AudioClip sound;
+
+    public void OnMouseDown()
+    {
+        audio.PlayOneShot(sound);
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class PullEffect : MonoBehaviour
+{
+    public Transform brick;
+
+	// Use this for initialization
+	public void Start ()
+    {
+        brick.transform.parent = transform;
+        for(var i=0;i<5;i++)
+        {
+            for(var j=0;j<5;j++)
+            {
+                Instantiate(brick, new Vector3(j,i,0), Quaternion.identity);
+            }
+        }
+	}
+
+}
