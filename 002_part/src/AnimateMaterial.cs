@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class AnimateMaterial : MonoBehaviour {
 
+	public float scrollSpeedU;
+	public float scrollSpeedV;
+	public float amplitudeU;
+	public float amplitudeV;
+
 	public AnimateMaterial () {
 		scrollSpeedV = 0.25f;
 	}
