@@ -67,10 +67,10 @@ public class GameTests
     {
         var obstacle = Find("Obstacle").transform;
         obstacle.position = new(0, 8, -21);
+        Send("Cloud", "OnBecameInvisible");
         Frame(null);
         Assert.Equal(20, obstacle.position.z);
         Assert.InRange(obstacle.position.y, 6, 9);
-        Send("Cloud", "OnBecameInvisible");
         var cloud = Find("Cloud").transform.position;
         Assert.Equal(Charmoverup.mover, cloud.z);
         Assert.InRange(cloud.y, 7.5f, 9);
@@ -101,7 +101,7 @@ public class GameTests
     [Fact]
     public void TheWallIsFiveByFiveBricks()
     {
-        var bricks = GameObject.all.FindAll(g => g.name == "Brick(Clone)").ConvertAll(g => g.transform.position);
+        var bricks = GameObject.all.FindAll(g => g.transform.parent == Find("Wall").transform).ConvertAll(g => g.transform.position);
         Assert.Equal(25, bricks.Count);
         for (var i = 0; i < 25; i++)
             Assert.Contains(new Vector3(i % 5, i / 5, 0), bricks);

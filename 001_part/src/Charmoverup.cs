@@ -6,7 +6,7 @@ public class Charmoverup : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        transform.position = new Vector3(0, 0, 1);
+        transform.Translate(0, 0, -Time.deltaTime);
     }
 
     public void OnBecameInvisible()

@@ -7,12 +7,11 @@ public class PullEffect : MonoBehaviour
 	// Use this for initialization
 	public void Start ()
     {
-        brick.transform.parent = transform;
         for(var i=0;i<5;i++)
         {
             for(var j=0;j<5;j++)
             {
-                Instantiate(brick, new Vector3(j,i,0), Quaternion.identity);
+                ((Transform)Instantiate(brick, new Vector3(j,i,0), Quaternion.identity)).parent = transform;
             }
         }
 	}
