@@ -1,15 +1,11 @@
 using UnityEngine;
 
-public partial class AnimateMaterial : MonoBehaviour {
+public class AnimateMaterial : MonoBehaviour {
 
 	public float scrollSpeedU;
-	public float scrollSpeedV;
+	public float scrollSpeedV = 0.25f;
 	public float amplitudeU;
 	public float amplitudeV;
-
-	public AnimateMaterial () {
-		scrollSpeedV = 0.25f;
-	}
 
     //scroll main texture based on time 
 

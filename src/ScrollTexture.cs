@@ -1,12 +1,7 @@
 using UnityEngine;
 
 public class ScrollTexture : MonoBehaviour {
-    public float scrollSpeed;
-
-    public ScrollTexture()
-    {
-        scrollSpeed = 2.5f;
-    }
+    public float scrollSpeed = 2.5f;
 
 	// Update is called once per frame
     public void Update()

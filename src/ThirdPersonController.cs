@@ -5,11 +5,6 @@ public class ThirdPersonController : MonoBehaviour
     public AudioClip sound2;
     public AudioClip sound3;
     public bool infoboxdisable;
-    public ThirdPersonController()
-    {
-        jumpSpeed = 8.0f;
-        gravity = 20.0f;
-    }
     // Use this for initialization
     public void Awake()
     {
@@ -17,8 +12,8 @@ public class ThirdPersonController : MonoBehaviour
         audio.PlayOneShot(sound3);
     }
 
-    public float jumpSpeed;
-    public float gravity;
+    public float jumpSpeed = 8.0f;
+    public float gravity = 20.0f;
     // Update is called once per frame
     public void Update()
     {
