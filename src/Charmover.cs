@@ -12,10 +12,7 @@ public class Charmover : MonoBehaviour
 
             if (transform.position.z < -20)
             {
-                position = transform.position;
                 position.z = 20;
-                transform.position = position;
-                position = transform.position;
                 position.y = Random.Range(6,10);
                 transform.position = position;
             }

@@ -13,8 +13,6 @@ public class Charmoverup : MonoBehaviour
     {
         Vector3 position = transform.position;
         position.z = mover;
-        transform.position = position;
-        position = transform.position;
         position.y = Random.Range(7.5f, 9);
         transform.position = position;
     }
