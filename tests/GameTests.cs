@@ -101,7 +101,8 @@ public class GameTests
     [Fact]
     public void TheWallIsFiveByFiveBricks()
     {
-        var bricks = GameObject.all.FindAll(g => g.transform.parent == Find("Wall").transform).ConvertAll(g => g.transform.position);
+        var wall = Find("Wall").transform;
+        var bricks = GameObject.all.FindAll(g => g.transform.parent == wall).ConvertAll(g => g.transform.position);
         Assert.Equal(25, bricks.Count);
         for (var i = 0; i < 25; i++)
             Assert.Contains(new Vector3(i % 5, i / 5, 0), bricks);
